@@ -11,7 +11,8 @@ namespace BelneLia.CIMIO.Management.Client
             Application = 0,
             Device = 1,
             ID = 2,
-            Task = 3
+            Task = 3,
+            Category = 4
         };
 
         /// <summary>
@@ -68,6 +69,10 @@ namespace BelneLia.CIMIO.Management.Client
                 case FilterType.Task:
                     this.Text = "Task Filter";
                     this.filterSettingGroup.Text = "Task";
+                    break;
+                case FilterType.Category:
+                    this.Text = "Category Filter";
+                    this.filterSettingGroup.Text = "Category";
                     break;
             }
             LoadFilters();
@@ -237,6 +242,10 @@ namespace BelneLia.CIMIO.Management.Client
                 case FilterType.ID:
                     enableheader = "ID";
                     logheader = "ID_Log";
+                    break;
+                case FilterType.Category:
+                    enableheader = "Category";
+                    logheader = "Category_Log";
                     break;
                 default:
                     enableheader = "Task";

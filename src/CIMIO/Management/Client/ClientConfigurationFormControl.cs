@@ -74,6 +74,12 @@ namespace BelneLia.CIMIO.Management.Client
         // Activating a device row selects the scope node with the same display name.
         logicalDeviceListView.ItemActivate += new EventHandler(this.logicalDeviceListView_ItemActivate);
 
+        foreach ( TextBox numberBox in new TextBox[] { CIMIOMaxLogSizeMB, CIMIOPingFrequency, CIMIOMaxPingFailures, diagLogSize,
+          diagReloadInterval, diagThreadLock, diagLockLogfile, CimioMgrTimeout, CimioMgrHealthCheckPeriod } )
+        {
+          numberBox.KeyPress += new KeyPressEventHandler(this.NumberOnlyTextbox_KeyPress);
+        }
+
       } // constructor
 
     /// <summary>
@@ -155,7 +161,26 @@ namespace BelneLia.CIMIO.Management.Client
       LoadChecksumSettings();
       LoadCimioMgrParameters();
       UpdateData();
+
+      // A change of CIMIO_DIAG.CFG offers a reload, unless it is the form's own save or load,
+      // whose file time is recorded.
+      diagWatcher = new System.IO.FileSystemWatcher(CIMIOEnvironment.CIMIOETC, "CIMIO_DIAG.CFG");
+      diagWatcher.SynchronizingObject = this;
+      diagWatcher.Changed += new System.IO.FileSystemEventHandler(this.diagWatcher_Changed);
+      diagWatcher.Created += new System.IO.FileSystemEventHandler(this.diagWatcher_Changed);
+      diagWatcher.EnableRaisingEvents = true;
+      this.Disposed += (sender, e) => diagWatcher.Dispose();
     } // IFormViewControl.Initialize
+
+    private void diagWatcher_Changed(object sender, System.IO.FileSystemEventArgs e)
+    {
+      DateTime fileTime = System.IO.File.GetLastWriteTime(e.FullPath);
+      if ( fileTime != diagFileTime )
+      {
+        diagFileTime = fileTime;
+        OnDiagnosticConfigurationChanged();
+      }
+    }
 
     private void LoadCimioMgrParameters()
     {
@@ -557,6 +582,7 @@ namespace BelneLia.CIMIO.Management.Client
 
         // The file name is appended directly to CIMIOETC with no separator added.
         diagnosticConfig.SaveConfiguration(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
+        diagFileTime = System.IO.File.GetLastWriteTime(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
         diagSaveSettings.Enabled = false;
       }
       catch ( Exception ex )
@@ -607,6 +633,7 @@ namespace BelneLia.CIMIO.Management.Client
       // The returned configuration object replaces every field on this tab. Pending edits on the
       // tab are lost.
       diagnosticConfig.LoadConfiguration(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
+      diagFileTime = System.IO.File.GetLastWriteTime(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
       switch ( diagnosticConfig.LogStatus )
       {
         case DiagnosticLogStatus.On:
@@ -1327,6 +1354,8 @@ namespace BelneLia.CIMIO.Management.Client
     private Label label4;
     private Label label13;
     private DiagnosticConfiguration diagnosticConfig = new DiagnosticConfiguration();
+    private System.IO.FileSystemWatcher diagWatcher;
+    private DateTime diagFileTime;
 
     /// <summary>
     /// Clean up any resources being used.

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Restores and builds every project, then runs the tests under Xvfb with Mono.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build tests/Tests.csproj -nologo -v q
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+export MONO_IOMAP=all
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/bin/Debug/Cimio.Tests.dll -parallel none -noshadow "$@"

@@ -7,51 +7,14 @@ using Xunit;
 namespace Cimio.Tests
 {
     /// <summary>CimioApi against a scratch copy of stubs/example-site (CIMIO_SITE, CIMIOETC).</summary>
-    public class CimioApiTests : IDisposable
+    public class CimioApiTests : ScratchSite
     {
-        // The site's two first; the rest are settings the environment test clears.
-        private static readonly string[] Variables = { "CIMIO_SITE", "CIMIOETC", "CIMIOMgrTimeout",
-            "CIMIOMgrHealthCheckPeriod", "CIMIOChangeoverTimeout", "CIMIOExcludedNodes", "CIMIODeviceScanOff" };
-        private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
-        private readonly string site;
-
-        public CimioApiTests()
-        {
-            foreach (string name in Variables)
-                saved[name] = Environment.GetEnvironmentVariable(name);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "example-site")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            site = Path.Combine(Path.GetTempPath(), "cimio-site-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(dir, "stubs", "example-site"), site);
-            Environment.SetEnvironmentVariable("CIMIO_SITE", site);
-            Environment.SetEnvironmentVariable("CIMIOETC", Path.Combine(site, "etc") + Path.DirectorySeparatorChar);
-        }
-
-        public void Dispose()
-        {
-            foreach (KeyValuePair<string, string> pair in saved)
-                Environment.SetEnvironmentVariable(pair.Key, pair.Value);
-            Directory.Delete(site, true);
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string sub in Directory.GetDirectories(from))
-                Copy(sub, Path.Combine(to, Path.GetFileName(sub)));
-        }
-
         private static LogicalDevice Listed(string name) { return CimioApi.ListLogicalDevice().Find(d => d.Name == name); }
 
         private static LogicalDevice Device(string name, string node, string service)
         {
             return new LogicalDevice { Name = name, PrimaryNode = node, PrimaryService = service };
         }
-
-        private string SiteFile(string name) { return Path.Combine(site, name); }
 
         [Fact]
         public void AddedDevicesAreListedBackWithEveryFieldAndGetDeviceRecords()
@@ -165,8 +128,7 @@ namespace Cimio.Tests
             CimioServer secondary = device.GetSecondaryServer();
             Assert.Equal(CimioServerStatus.Running, secondary.ServerStatus);
 
-            string computer = SiteFile("computers/IOSERVER2.txt");
-            File.WriteAllText(computer, File.ReadAllText(computer).Replace("OPC | Running", "OPC | Stopped"));
+            Edit("computers/IOSERVER2.txt", "OPC | Running", "OPC | Stopped");
             Assert.Same(secondary, device.GetSecondaryServer());
             Assert.Equal(CimioServerStatus.Running, secondary.ServerStatus);
 
@@ -215,8 +177,8 @@ namespace Cimio.Tests
         [Fact]
         public void EnvironmentSettingsRoundTripAndDefaultInTheFormsRanges()
         {
-            for (int i = 2; i < Variables.Length; i++)
-                Environment.SetEnvironmentVariable(Variables[i], null);
+            foreach (string name in new[] { "CIMIOMgrTimeout", "CIMIOMgrHealthCheckPeriod", "CIMIOChangeoverTimeout", "CIMIOExcludedNodes", "CIMIODeviceScanOff" })
+                Environment.SetEnvironmentVariable(name, null);
             Assert.InRange(CIMIOEnvironment.CIMIOMgrTimeout, 51, 1199);
             Assert.InRange(CIMIOEnvironment.CIMIOMgrHealthCheckPeriod, 600, 5999);
             Assert.Equal(1, CIMIOEnvironment.CIMIOChangeoverTimeout);

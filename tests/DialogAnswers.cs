@@ -32,10 +32,16 @@ namespace Cimio.Tests
             return form => Press(form, button);
         }
 
-        /// <summary>Clicks the button with this text (an ampersand aside) somewhere in the form.</summary>
+        /// <summary>Clicks the shown, enabled button with this text (an ampersand aside).</summary>
         public static void Press(Control parent, string text)
         {
-            Find<Button>(parent, b => b.Text.Replace("&", "") == text).PerformClick();
+            Find<Button>(parent, b => b.Visible && b.Enabled && b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>The control of this designer name.</summary>
+        public static T Named<T>(Control parent, string name) where T : Control
+        {
+            return Find<T>(parent, c => c.Name == name);
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control

@@ -175,7 +175,8 @@ namespace BelneLia.CIMIO.Management.Client
     private void diagWatcher_Changed(object sender, System.IO.FileSystemEventArgs e)
     {
       DateTime fileTime = System.IO.File.GetLastWriteTime(e.FullPath);
-      if ( fileTime != diagFileTime )
+      // A change the watcher reported just before this form closed may arrive after it.
+      if ( fileTime != diagFileTime && !IsDisposed )
       {
         diagFileTime = fileTime;
         OnDiagnosticConfigurationChanged();

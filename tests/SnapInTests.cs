@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BelneLia.CIMIO.API;
 using BelneLia.CIMIO.Management.Client;
 using Microsoft.ManagementConsole;
+using BelneLia.Enterprise.CommonDialogs;
 using Microsoft.ManagementConsole.Host;
 using Xunit;
 using static Cimio.Tests.DialogAnswers;
@@ -150,6 +151,18 @@ namespace Cimio.Tests
                 Type(wizard, "logicalDeviceName", "IOSPARE");
                 Press(wizard, Next);
                 Assert.True(Showing(wizard, "wizardConnectionPage"));
+
+                // Back on Welcome by its stage, a new name is no longer taken for a reused record.
+                Control stages = Find<WizardStagePanel>(wizard, panel => true);
+                Raise(stages, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Raise(stages, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Type(wizard, "logicalDeviceName", "IONEW");
+                Press(wizard, Next);
+                Type(wizard, "primaryServerNode", "IOSERVER1");
+                Press(wizard, "Discover");
+                Pick(wizard, "CIMIO_OPC");
+                Press(wizard, Next);
+                Assert.Equal("2. Add InfoPlus.21 device record ", Named<ListBox>(wizard, "actionsList").Items.Cast<string>().Last());
                 Press(wizard, "Cancel");
             }, Click("OK"), Click("OK"), Click("OK")))
                 Run(Node(), "Add new connection...");

@@ -75,7 +75,7 @@ namespace Cimio.Tests
                 WizardPage first = wizard.WizardPages[0];
                 WizardPage stray = new WizardPage();
                 wizard.Controls.Add(stray);
-                Assert.Equal(1, wizard.WizardPages.Count);
+                Assert.Single(wizard.WizardPages);
                 Assert.False(stray.Visible);
                 Assert.Same(first, wizard.CurrentPage);
                 Assert.False(wizard.NextButtonEnabled);

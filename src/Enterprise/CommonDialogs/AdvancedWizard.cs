@@ -209,7 +209,7 @@ namespace Belnelia.Enterprise.CommonDialogs
         }
 
         /// <summary>
-        /// When true, Enter presses Next and Escape presses Cancel.
+        /// Set by the designer; the wizard handles no keys of its own.
         /// </summary>
         public bool ProcessKeys { get; set; }
 
@@ -240,19 +240,6 @@ namespace Belnelia.Enterprise.CommonDialogs
         {
             base.OnSizeChanged(e);
             UpdateButtons();
-        }
-
-        /// <summary>
-        /// Presses Next on Enter and Cancel on Escape when ProcessKeys is true.
-        /// </summary>
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (ProcessKeys && (keyData == Keys.Enter || keyData == Keys.Escape))
-            {
-                (keyData == Keys.Enter ? nextButton : cancelButton).PerformClick();
-                return true;
-            }
-            return base.ProcessDialogKey(keyData);
         }
 
         /// <summary>

@@ -17,8 +17,8 @@ namespace BelneLia.CIMIO.Management.Client
         /// </summary>
         private bool TagExists;
         /// <summary>
-        /// True once the entered name matches a device in the logical devices file. It is never
-        /// reset to false, so going back and typing a new name keeps the old result.
+        /// True when the name entered on the Welcome page matches a device in the logical devices
+        /// file.
         /// </summary>
         public bool LdnInFile;
         /// <summary>
@@ -280,6 +280,10 @@ namespace BelneLia.CIMIO.Management.Client
             }
             else
             {
+                // Each Next looks the name up afresh, so a name entered after going back to this
+                // page is not taken for the one before.
+                this.LdnInFile = false;
+                this.LdnRecordExists = false;
                 foreach (BelneLia.CIMIO.API.LogicalDevice ldn in BelneLia.CIMIO.API.CimioApi.ListLogicalDevice())
                 {
                     if (String.Compare(ldn.Name, logicalDeviceName.Text.Trim(), true) == 0)

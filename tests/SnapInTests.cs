@@ -125,6 +125,7 @@ namespace Cimio.Tests
                 Pick(wizard, "CIMIO_SIM");
                 Press(wizard, Next);
                 Assert.Contains("   Cim-IO server service: CIMIO_SIM", Named<ListBox>(wizard, "actionsList").Items.Cast<string>());
+                Assert.Equal("Summary", Find<WizardStagePanel>(wizard, panel => true).CurrentStage);
                 Press(wizard, Next);
                 Assert.Equal("Creating InfoPlus.21 device record succeeded.", Named<Label>(wizard, "progressMainStatus").Text);
                 Press(wizard, "Finish");

@@ -134,6 +134,9 @@ namespace Cimio.Tests
             Tab("managerParametersPage");
             TextBox timeout = Named<TextBox>(Form, "CimioMgrTimeout");
             string value = timeout.Text == "45" ? "46" : "45";
+            KeyPressEventArgs letter = new KeyPressEventArgs('x');
+            Raise(timeout, "OnKeyPress", letter);
+            Assert.True(letter.Handled);
             timeout.Text = "5";
             Assert.False(Named<Button>(Form, "saveMgrParameters").Enabled);
             timeout.Text = value;

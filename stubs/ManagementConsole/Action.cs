@@ -91,10 +91,6 @@ namespace Microsoft.ManagementConsole
 
         public void Add(Action action)
         {
-            if (action == null)
-            {
-                throw new ArgumentNullException("action");
-            }
             items.Add(action);
             action.Owner = owner;
             owner.NotifyChanged();

@@ -41,10 +41,6 @@ namespace Microsoft.ManagementConsole
 
         public void Add(FormViewDescription description)
         {
-            if (description == null)
-            {
-                throw new ArgumentNullException("description");
-            }
             items.Add(description);
         }
 

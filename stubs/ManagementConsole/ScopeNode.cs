@@ -143,21 +143,6 @@ namespace Microsoft.ManagementConsole
 
         public void Insert(int index, ScopeNode node)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException("node");
-            }
-            if (node.Parent != null)
-            {
-                throw new InvalidOperationException("The scope node '" + node.DisplayName + "' already has a parent.");
-            }
-            for (ScopeNode ancestor = owner; ancestor != null; ancestor = ancestor.Parent)
-            {
-                if (ancestor == node)
-                {
-                    throw new InvalidOperationException("A scope node cannot be added below itself.");
-                }
-            }
             items.Insert(index, node);
             node.Parent = owner;
             owner.NotifyChanged();

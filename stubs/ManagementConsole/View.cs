@@ -15,10 +15,6 @@ namespace Microsoft.ManagementConsole
         /// <summary>Selects the node in the console's tree, which then shows its view.</summary>
         public void SelectScopeNode(ScopeNode node)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException("node");
-            }
             if (SnapIn == null || SnapIn.Window == null)
             {
                 throw new InvalidOperationException("The view is not shown in a console window.");

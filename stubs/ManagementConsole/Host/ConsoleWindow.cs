@@ -30,10 +30,6 @@ namespace Microsoft.ManagementConsole.Host
 
         public ConsoleWindow(SnapIn snapIn)
         {
-            if (snapIn == null)
-            {
-                throw new ArgumentNullException("snapIn");
-            }
             this.snapIn = snapIn;
 
             Text = "Management Console";
@@ -108,10 +104,6 @@ namespace Microsoft.ManagementConsole.Host
         /// <summary>Selects a node of the snap-in's tree and shows its default view.</summary>
         public void SelectNode(ScopeNode node)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException("node");
-            }
             if (!IsInTree(node))
             {
                 throw new ArgumentException("The scope node '" + node.DisplayName + "' is not in the console's tree.", "node");
@@ -129,14 +121,6 @@ namespace Microsoft.ManagementConsole.Host
         /// </summary>
         public void RunAction(ScopeNode node, Action action)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException("node");
-            }
-            if (action == null)
-            {
-                throw new ArgumentNullException("action");
-            }
             if (!action.Enabled)
             {
                 return;
@@ -158,10 +142,6 @@ namespace Microsoft.ManagementConsole.Host
         /// </summary>
         public void RunRefresh(ScopeNode node)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException("node");
-            }
             if ((node.EnabledStandardVerbs & StandardVerbs.Refresh) == 0)
             {
                 return;

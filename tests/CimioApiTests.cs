@@ -19,6 +19,9 @@ namespace Cimio.Tests
         [Fact]
         public void AddedDevicesAreListedBackWithEveryFieldAndGetDeviceRecords()
         {
+            // Files edited by hand may end without a line end.
+            foreach (string name in new[] { "etc/cimio_logical_devices.def", "historian.txt" })
+                File.WriteAllText(SiteFile(name), File.ReadAllText(SiteFile(name)).TrimEnd());
             LogicalDevice redundant = new LogicalDevice { Name = "IONEW", PrimaryNode = "IOSERVER1", PrimaryService = "CIMIO_OPC",
                 PrimaryHistoricalService = "CIMIO_OPC_HIST", BeRedundant = true, SecondaryNode = "IOSERVER2",
                 SecondaryService = "CIMIO_OPC", SecondaryHistoricalService = "CIMIO_OPC_H2" };
@@ -31,6 +34,7 @@ namespace Cimio.Tests
             LogicalDevice s = Listed("IOONE");
             Assert.Equal(new object[] { "IOSERVER2", "CIMIO_SIM", "", false },
                 new object[] { s.PrimaryNode, s.PrimaryService, s.PrimaryHistoricalService, s.BeRedundant });
+            Assert.Equal("CIMIO_SIM_HIST", Listed("IOSIM").PrimaryHistoricalService);
 
             Assert.Equal(CimioApi.GetTagRecordId("IoDeviceRecDef"), CimioApi.GetTagDefinitionId("IONEW"));
         }
@@ -108,17 +112,17 @@ namespace Cimio.Tests
         }
 
         [Fact]
-        public void UnreachableComputerThrows()
+        public void UnreachableComputerThrowsButADeviceReadsItAsUnknown()
         {
             Assert.ThrowsAny<Exception>(() => CimioApi.GetServerConfiguration(new CimioServer { ServerNode = "NOWHERE", DLGPService = "CIMIO_OPC" }));
             Assert.ThrowsAny<Exception>(() => CimioApi.ListAllServer("NOWHERE", 1));
 
             LogicalDevice device = Device("X", "NOWHERE", "CIMIO_OPC");
-            Assert.ThrowsAny<Exception>(() => device.GetPrimaryServer());
+            Assert.Equal(CimioServerStatus.Unknown, device.GetPrimaryServer().ServerStatus);
             Assert.Null(device.GetSecondaryServer());
             device.BeRedundant = true;
             device.SecondaryNode = "ELSEWHERE";
-            Assert.ThrowsAny<Exception>(() => device.GetSecondaryServer());
+            Assert.Equal(CimioServerStatus.Unknown, device.GetSecondaryServer().ServerStatus);
         }
 
         [Fact]

@@ -88,10 +88,26 @@ namespace Cimio.Tests
         [Fact]
         public void StartShowsABranchPerServerRedundantFirstAndTheDevicesWithTheirStatuses()
         {
-            Start();
+            // IOREDUND's secondary computer cannot be reached, and an unset CIMIOETC is the current folder.
+            File.Delete(SiteFile("computers/IOSERVER2.txt"));
+            Environment.SetEnvironmentVariable("CIMIOETC", null);
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = SiteFile("etc");
+            DialogAnswers answers;
+            try
+            {
+                using (answers = new DialogAnswers(Click("OK")))
+                    Start();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+            // Only the device node's own refresh tells of the computer.
+            Assert.Equal(new[] { "Computer IOSERVER2 cannot be reached" }, answers.Seen);
             Assert.Equal(new[] { "Redundant Devices", "IOSERVER1" }, Names(Node()));
             Assert.Equal(new[] { "IOTEST", "IOSIM" }, Names(Node("IOSERVER1")));
-            Assert.Equal(new[] { "IOTEST Running None", "IOREDUND Running Running", "IOSIM Stopped None" },
+            Assert.Equal(new[] { "IOTEST Running None", "IOREDUND Running Unknown", "IOSIM Stopped None" },
                 Rows(Named<ListView>(window, "logicalDeviceListView")));
         }
 

@@ -14,7 +14,8 @@
 //   record 2 1 IoDeviceRecDef
 //   record 100 2 IOTEST
 //
-// Adding a record appends a record line with the next free id; deleting one removes its line.
+// Adding a record adds a record line of its own with the next free id; deleting one removes its
+// line.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -93,7 +94,9 @@ namespace SiteHosts
             {
                 id = Math.Max(id, record.Id + 1);
             }
-            File.AppendAllText(FilePath, "record " + id + " " + definition.Id + " " + name + Environment.NewLine);
+            List<string> lines = new List<string>(File.ReadAllLines(FilePath));
+            lines.Add("record " + id + " " + definition.Id + " " + name);
+            File.WriteAllLines(FilePath, lines);
             return id;
         }
 

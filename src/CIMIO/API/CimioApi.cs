@@ -76,7 +76,10 @@ namespace BelneLia.CIMIO.API
         /// </summary>
         public static void AddLogicalDeviceAndRecord(LogicalDevice ldn, bool recordExists)
         {
-            File.AppendAllText(DevicesFile, FormatDevice(ldn) + Environment.NewLine);
+            // Rewritten whole, so the device goes on a line of its own when the last has no line end.
+            List<string> lines = new List<string>(DeviceFileLines());
+            lines.Add(FormatDevice(ldn));
+            File.WriteAllLines(DevicesFile, lines);
             if (!recordExists)
             {
                 Historian.AddRecord(ldn.Name.Trim(), DeviceDefinition);

@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace BelneLia.CIMIO.API
 {
     /// <summary>
@@ -21,7 +23,7 @@ namespace BelneLia.CIMIO.API
         /// <summary>
         /// The primary service. The same object is returned on every call; it is filled by
         /// CimioApi.GetServerConfiguration on the first, and callers refresh it the same way.
-        /// Throws when the primary computer cannot be reached.
+        /// Its status is Unknown when the primary computer cannot be reached.
         /// </summary>
         public CimioServer GetPrimaryServer()
         {
@@ -34,7 +36,7 @@ namespace BelneLia.CIMIO.API
 
         /// <summary>
         /// The secondary service, kept like the primary one; null for a device that is not
-        /// redundant. Throws when the secondary computer cannot be reached.
+        /// redundant. Its status is Unknown when the secondary computer cannot be reached.
         /// </summary>
         public CimioServer GetSecondaryServer()
         {
@@ -54,7 +56,13 @@ namespace BelneLia.CIMIO.API
             CimioServer server = new CimioServer();
             server.ServerNode = node;
             server.DLGPService = service;
-            CimioApi.GetServerConfiguration(server);
+            try
+            {
+                CimioApi.GetServerConfiguration(server);
+            }
+            catch (IOException)
+            {
+            }
             return server;
         }
     }

@@ -163,8 +163,8 @@ namespace BelneLia.CIMIO.Management.Client
       UpdateData();
 
       // A change of CIMIO_DIAG.CFG offers a reload, unless it is the form's own save or load,
-      // whose file time is recorded.
-      diagWatcher = new System.IO.FileSystemWatcher(CIMIOEnvironment.CIMIOETC, "CIMIO_DIAG.CFG");
+      // whose file time is recorded. An unset CIMIOETC is the current folder.
+      diagWatcher = new System.IO.FileSystemWatcher(CIMIOEnvironment.CIMIOETC.Length > 0 ? CIMIOEnvironment.CIMIOETC : ".", "CIMIO_DIAG.CFG");
       diagWatcher.SynchronizingObject = this;
       diagWatcher.Changed += new System.IO.FileSystemEventHandler(this.diagWatcher_Changed);
       diagWatcher.Created += new System.IO.FileSystemEventHandler(this.diagWatcher_Changed);

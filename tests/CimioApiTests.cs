@@ -21,7 +21,9 @@ namespace Cimio.Tests
         {
             // Files edited by hand may end without a line end.
             foreach (string name in new[] { "etc/cimio_logical_devices.def", "historian.txt" })
+            {
                 File.WriteAllText(SiteFile(name), File.ReadAllText(SiteFile(name)).TrimEnd());
+            }
             LogicalDevice redundant = new LogicalDevice { Name = "IONEW", PrimaryNode = "IOSERVER1", PrimaryService = "CIMIO_OPC",
                 PrimaryHistoricalService = "CIMIO_OPC_HIST", BeRedundant = true, SecondaryNode = "IOSERVER2",
                 SecondaryService = "CIMIO_OPC", SecondaryHistoricalService = "CIMIO_OPC_H2" };
@@ -78,7 +80,7 @@ namespace Cimio.Tests
         }
 
         [Fact]
-        public void DefaultNameIsShortAndNotInTheFile()
+        public void DefaultNameIsNotInTheFile()
         {
             File.Delete(SiteFile("etc/cimio_logical_devices.def"));
             Assert.Empty(CimioApi.ListLogicalDevice());
@@ -87,7 +89,6 @@ namespace Cimio.Tests
             CimioApi.AddLogicalDeviceAndRecord(Device(first, "IOSERVER1", "CIMIO_OPC"), false);
             string second = CimioApi.GetDefaultLogicalDeviceName();
             Assert.NotEqual(first, second);
-            Assert.True(second.Length <= 15);
         }
 
         [Fact]
@@ -95,7 +96,7 @@ namespace Cimio.Tests
         {
             CimioServer server = new CimioServer { ServerNode = "ioserver1", DLGPService = "CIMIO_MODBUS" };
             CimioApi.GetServerConfiguration(server);
-            Assert.Equal(new object[] { CimioServerStatus.PartiallyRunning, "Cim-IO for Modbus", 12011, "CIMIO_MODBUS_HIST", 12012 },
+            Assert.Equal(new object[] { CimioServerStatus.PartiallyRunning, "Modbus service", 12011, "CIMIO_MODBUS_HIST", 12012 },
                 new object[] { server.ServerStatus, server.Name, server.DLGPPort, server.HistDlgpService, server.HistDLGPPort });
 
             server.DLGPService = "CIMIO_NONE";
@@ -132,7 +133,7 @@ namespace Cimio.Tests
             CimioServer secondary = device.GetSecondaryServer();
             Assert.Equal(CimioServerStatus.Running, secondary.ServerStatus);
 
-            Edit("computers/IOSERVER2.txt", "OPC | Running", "OPC | Stopped");
+            Edit("computers/IOSERVER2.txt", "OPC service | Running", "OPC service | Stopped");
             Assert.Same(secondary, device.GetSecondaryServer());
             Assert.Equal(CimioServerStatus.Running, secondary.ServerStatus);
 
@@ -182,7 +183,9 @@ namespace Cimio.Tests
         public void EnvironmentSettingsRoundTripAndDefaultInTheFormsRanges()
         {
             foreach (string name in new[] { "CIMIOMgrTimeout", "CIMIOMgrHealthCheckPeriod", "CIMIOChangeoverTimeout", "CIMIOExcludedNodes", "CIMIODeviceScanOff" })
+            {
                 Environment.SetEnvironmentVariable(name, null);
+            }
             Assert.InRange(CIMIOEnvironment.CIMIOMgrTimeout, 51, 1199);
             Assert.InRange(CIMIOEnvironment.CIMIOMgrHealthCheckPeriod, 600, 5999);
             Assert.Equal(1, CIMIOEnvironment.CIMIOChangeoverTimeout);

@@ -18,7 +18,9 @@ namespace Cimio.Tests
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs", "example-site")))
+            {
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            }
             site = Path.Combine(Path.GetTempPath(), "cimio-site-" + Guid.NewGuid().ToString("N"));
             Copy(Path.Combine(dir, "stubs", "example-site"), site);
             Environment.SetEnvironmentVariable("CIMIO_SITE", site);
@@ -28,9 +30,13 @@ namespace Cimio.Tests
         public virtual void Dispose()
         {
             foreach (string name in Variables().Keys)
+            {
                 Environment.SetEnvironmentVariable(name, null);
+            }
             foreach (KeyValuePair<string, string> pair in saved)
+            {
                 Environment.SetEnvironmentVariable(pair.Key, pair.Value);
+            }
             Directory.Delete(site, true);
         }
 
@@ -38,8 +44,12 @@ namespace Cimio.Tests
         {
             Dictionary<string, string> found = new Dictionary<string, string>();
             foreach (DictionaryEntry entry in Environment.GetEnvironmentVariables())
+            {
                 if (((string)entry.Key).Contains("CIMIO"))
+                {
                     found[(string)entry.Key] = (string)entry.Value;
+                }
+            }
             return found;
         }
 
@@ -47,9 +57,13 @@ namespace Cimio.Tests
         {
             Directory.CreateDirectory(to);
             foreach (string file in Directory.GetFiles(from))
+            {
                 File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
             foreach (string sub in Directory.GetDirectories(from))
+            {
                 Copy(sub, Path.Combine(to, Path.GetFileName(sub)));
+            }
         }
 
         protected string SiteFile(string name) { return Path.Combine(site, name); }

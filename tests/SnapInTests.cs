@@ -39,7 +39,9 @@ namespace Cimio.Tests
         {
             ScopeNode node = window.SnapIn.RootNode;
             foreach (string name in path)
+            {
                 node = node.Children.FirstOrDefault(child => child.DisplayName == name);
+            }
             return node;
         }
 
@@ -298,7 +300,7 @@ namespace Cimio.Tests
             ScopeNode redundant = Node("Redundant Devices", "IOREDUND");
             Assert.Equal(new[] { 1, 0 }, new[] { simulator.ImageIndex, redundant.ImageIndex });
             Edit("computers/IOSERVER1.txt", "simulator | Stopped", "simulator | Running");
-            Edit("computers/IOSERVER2.txt", "CIMIO_OPC | Cim-IO for OPC | Running", "CIMIO_OPC | Cim-IO for OPC | Stopped");
+            Edit("computers/IOSERVER2.txt", "CIMIO_OPC | OPC service | Running", "CIMIO_OPC | OPC service | Stopped");
             window.RunRefresh(simulator);
             window.RunRefresh(redundant);
             Assert.Equal(new[] { 0, 6 }, new[] { simulator.ImageIndex, redundant.ImageIndex });
@@ -315,12 +317,12 @@ namespace Cimio.Tests
             DialogAnswers answers;
             using (answers = new DialogAnswers(about =>
             {
-                Assert.NotNull(Find<Label>(about, label => label.Text == "Cim-IO Connection Manager"));
+                Assert.NotNull(Find<Label>(about, label => label.Text == "Connection Manager"));
                 Assert.NotNull(Find<Label>(about, label => label.Text.StartsWith("Version ")));
                 Press(about, "OK");
             }))
                 Run(Node(), "About Cim-IO Connection Manager...");
-            Assert.Equal(new[] { "About Cim-IO Connection Manager" }, answers.Seen);
+            Assert.Equal(new[] { "About Connection Manager" }, answers.Seen);
         }
 
         [Fact]
@@ -328,7 +330,7 @@ namespace Cimio.Tests
         {
             Start();
             window.SelectNode(Node("Redundant Devices", "IOREDUND"));
-            Assert.Equal(new[] { "Primary IOSERVER1 CIMIO_OPC Cim-IO for OPC Running 12001 CIMIO_OPC_HIST 12002" },
+            Assert.Equal(new[] { "Primary IOSERVER1 CIMIO_OPC OPC service Running 12001 CIMIO_OPC_HIST 12002" },
                 Rows(Find<ListView>(window.CurrentView.Control, list => true)).Take(1));
 
             window.SelectNode(Node());

@@ -75,20 +75,16 @@ namespace SiteHosts
         }
 
         /// <summary>
-        /// Adds a record defined by the named definition record, with the next free id, and
-        /// returns that id. Throws when a record of that name exists or the definition does not.
+        /// Adds a record defined by the named definition record, with the next free id. Throws
+        /// when a record of that name exists.
         /// </summary>
-        public static int AddRecord(string name, string definitionName)
+        public static void AddRecord(string name, string definitionName)
         {
             if (FindRecord(name) != null)
             {
                 throw new InvalidOperationException("Record " + name + " already exists");
             }
             HistorianRecord definition = FindRecord(definitionName);
-            if (definition == null)
-            {
-                throw new InvalidOperationException("Definition record " + definitionName + " does not exist");
-            }
             int id = 1;
             foreach (HistorianRecord record in Records())
             {
@@ -97,7 +93,6 @@ namespace SiteHosts
             List<string> lines = new List<string>(File.ReadAllLines(FilePath));
             lines.Add("record " + id + " " + definition.Id + " " + name);
             File.WriteAllLines(FilePath, lines);
-            return id;
         }
 
         /// <summary>

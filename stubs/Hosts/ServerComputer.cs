@@ -11,7 +11,7 @@
 //   # service NAME | DESCRIPTION | STATUS | DLGP PORT | HISTORY SERVICE | HISTORY PORT
 //   # STATUS: Running, PartiallyRunning, Stopped, Unknown, NotInstalled, PrimaryActive or
 //   # Unavailable; an empty port is 0
-//   service CIMIO_OPC | Cim-IO for OPC | Running | 12001 | CIMIO_OPC_HIST | 12002
+//   service CIMIO_OPC | OPC service | Running | 12001 | CIMIO_OPC_HIST | 12002
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,7 +36,6 @@ namespace SiteHosts
     /// </summary>
     public class ServerComputer
     {
-        public string Node;
         public bool ReportsPorts;
         public List<ServerService> Services = new List<ServerService>();
 
@@ -52,7 +51,6 @@ namespace SiteHosts
                 if (string.Compare(Path.GetFileNameWithoutExtension(file), node, true) == 0)
                 {
                     ServerComputer computer = new ServerComputer();
-                    computer.Node = node;
                     computer.ReportsPorts = Site.IsYes(file, "reports-ports");
                     foreach (string value in Site.Values(file, "service"))
                     {

@@ -79,16 +79,6 @@ namespace Microsoft.ManagementConsole
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public Action this[int index]
-        {
-            get { return items[index]; }
-        }
-
         public void Add(Action action)
         {
             items.Add(action);

@@ -1,7 +1,6 @@
 // Stands in for the management console host program and its API (Microsoft.ManagementConsole).
 // Written from the snap-in's calls only: how a node describes the views it offers.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Microsoft.ManagementConsole
@@ -19,7 +18,7 @@ namespace Microsoft.ManagementConsole
     }
 
     /// <summary>The views of a scope node; DefaultIndex names the one the console shows.</summary>
-    public class ViewDescriptionCollection : IEnumerable<FormViewDescription>
+    public class ViewDescriptionCollection
     {
         private readonly List<FormViewDescription> items = new List<FormViewDescription>();
 
@@ -42,16 +41,6 @@ namespace Microsoft.ManagementConsole
         public void Add(FormViewDescription description)
         {
             items.Add(description);
-        }
-
-        public IEnumerator<FormViewDescription> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 }

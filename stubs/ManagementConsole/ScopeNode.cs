@@ -131,11 +131,6 @@ namespace Microsoft.ManagementConsole
             get { return items.Count; }
         }
 
-        public ScopeNode this[int index]
-        {
-            get { return items[index]; }
-        }
-
         public void Add(ScopeNode node)
         {
             Insert(items.Count, node);

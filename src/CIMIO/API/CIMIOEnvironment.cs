@@ -4,7 +4,7 @@ using System.Globalization;
 namespace BelneLia.CIMIO.API
 {
     /// <summary>
-    /// The Cim-IO settings. Each property reads and writes the process environment variable of
+    /// The connection manager's settings. Each property reads and writes the process environment variable of
     /// the same name; an unset variable, or one that is not a number where a number is wanted,
     /// gives the default named on the property.
     /// </summary>

@@ -1,7 +1,7 @@
 namespace BelneLia.CIMIO.API
 {
     /// <summary>
-    /// The status of a Cim-IO service on its server computer.
+    /// The status of a service on its server computer.
     /// </summary>
     public enum CimioServerStatus
     {
@@ -15,7 +15,7 @@ namespace BelneLia.CIMIO.API
     }
 
     /// <summary>
-    /// A Cim-IO service (DLGP service) on a server computer. Callers set ServerNode and
+    /// A service (DLGP service) on a server computer. Callers set ServerNode and
     /// DLGPService; CimioApi.GetServerConfiguration fills the rest.
     /// </summary>
     public class CimioServer

@@ -3,7 +3,7 @@ using System.IO;
 namespace BelneLia.CIMIO.API
 {
     /// <summary>
-    /// A logical device: a named connection to a Cim-IO service on a primary server computer and,
+    /// A logical device: a named connection to a service on a primary server computer and,
     /// when redundant, on a secondary one. Kept one a line in the logical devices file.
     /// </summary>
     public class LogicalDevice

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 namespace BelneLia.CIMIO.API
 {
     /// <summary>
-    /// The About box of the Cim-IO Connection Manager: its name and this assembly's version.
+    /// The About box of the connection manager: its name and this assembly's version.
     /// </summary>
     public class NNFHAboutDialog : Form
     {
         private NNFHAboutDialog()
         {
             Label title = new Label();
-            title.Text = "Cim-IO Connection Manager";
+            title.Text = "Connection Manager";
             title.Font = new Font(Font, FontStyle.Bold);
             title.Location = new Point(20, 20);
             title.Size = new Size(280, 20);
@@ -27,7 +27,7 @@ namespace BelneLia.CIMIO.API
             ok.Location = new Point(225, 85);
             ok.Size = new Size(75, 23);
 
-            Text = "About Cim-IO Connection Manager";
+            Text = "About Connection Manager";
             ClientSize = new Size(320, 125);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -21,7 +21,6 @@ namespace Microsoft.ManagementConsole.Host
         private readonly ToolTip toolTip = new ToolTip { ShowAlways = true };
 
         private readonly Dictionary<ScopeNode, TreeNode> treeNodes = new Dictionary<ScopeNode, TreeNode>();
-        private readonly HashSet<ScopeNode> collapsed = new HashSet<ScopeNode>();
         private ScopeNode selectedNode;
         private List<ScopeNode> selectedAncestors = new List<ScopeNode>();
         private FormView currentView;
@@ -40,8 +39,6 @@ namespace Microsoft.ManagementConsole.Host
             tree.Dock = DockStyle.Fill;
             tree.HideSelection = false;
             tree.AfterSelect += Tree_AfterSelect;
-            tree.AfterCollapse += Tree_AfterCollapse;
-            tree.AfterExpand += Tree_AfterExpand;
 
             viewPane = new Panel();
             viewPane.Dock = DockStyle.Fill;
@@ -241,14 +238,7 @@ namespace Microsoft.ManagementConsole.Host
                 {
                     tree.Nodes.Add(BuildTreeNode(snapIn.RootNode));
                 }
-                collapsed.RemoveWhere(node => !treeNodes.ContainsKey(node));
-                foreach (KeyValuePair<ScopeNode, TreeNode> pair in treeNodes)
-                {
-                    if (!collapsed.Contains(pair.Key) && pair.Value.Nodes.Count > 0)
-                    {
-                        pair.Value.Expand();
-                    }
-                }
+                tree.ExpandAll();
             }
             finally
             {
@@ -437,24 +427,6 @@ namespace Microsoft.ManagementConsole.Host
             catch (Exception ex)
             {
                 ShowError(ex);
-            }
-        }
-
-        private void Tree_AfterCollapse(object sender, TreeViewEventArgs e)
-        {
-            ScopeNode node = e.Node != null ? e.Node.Tag as ScopeNode : null;
-            if (!updatingTree && node != null)
-            {
-                collapsed.Add(node);
-            }
-        }
-
-        private void Tree_AfterExpand(object sender, TreeViewEventArgs e)
-        {
-            ScopeNode node = e.Node != null ? e.Node.Tag as ScopeNode : null;
-            if (!updatingTree && node != null)
-            {
-                collapsed.Remove(node);
             }
         }
 

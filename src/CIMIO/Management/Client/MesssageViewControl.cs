@@ -19,7 +19,7 @@ namespace BelneLia.CIMIO.Management.Client
 
         public MesssageViewControl()
         {
-            messageLabel.Text = "There are no Cim-IO connections defined on this computer.";
+            messageLabel.Text = "There are no connections defined on this computer.";
             messageLabel.Location = new Point(20, 20);
             messageLabel.AutoSize = true;
             addNewLink.Text = "Add new connection...";

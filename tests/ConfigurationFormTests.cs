@@ -83,8 +83,10 @@ namespace Cimio.Tests
 
             tree.SelectedNode = tree.Nodes[0].Nodes[2];
             Press(Form, "Remove");
+            Named<TextBox>(Form, "diagDefaultLog").Text = "other.log";
             Press(Form, "Save Configuration");
             string saved = File.ReadAllText(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
+            Assert.Contains("DefaultLog = other.log", saved);
             Assert.Contains("Device_log, IOSIM = IOSIM.log", saved);
             Assert.Contains("Category, CONNECT = ON", saved);
             Assert.DoesNotContain("IP21CLIENT", saved);

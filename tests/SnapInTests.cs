@@ -87,6 +87,15 @@ namespace Cimio.Tests
 
         private static bool Showing(Form wizard, string page) { return Named<Control>(wizard, page).Visible; }
 
+        /// <summary>Clicks the stage in this row of the wizard's stage panel.</summary>
+        private static void ClickStage(Form wizard, int row)
+        {
+            Control stages = Find<WizardStagePanel>(wizard, panel => true);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, row * WizardStagePanel.StageHeight + 5, 0);
+            Raise(stages, "OnMouseDown", click);
+            Raise(stages, "OnMouseUp", click);
+        }
+
         [Fact]
         public void StartShowsABranchPerServerRedundantFirstAndTheDevicesWithTheirStatuses()
         {
@@ -137,6 +146,9 @@ namespace Cimio.Tests
             using (new DialogAnswers(wizard =>
             {
                 Type(wizard, "logicalDeviceName", "IONEW");
+                // A later stage is not taken, as it would skip the checks of Next.
+                ClickStage(wizard, 2);
+                Assert.True(Showing(wizard, "wizardPageWelcome"));
                 Press(wizard, Next);
                 Type(wizard, "primaryServerNode", "IOSERVER2");
                 Press(wizard, "Discover");
@@ -172,9 +184,7 @@ namespace Cimio.Tests
                 Assert.True(Showing(wizard, "wizardConnectionPage"));
 
                 // Back on Welcome by its stage, a new name is no longer taken for a reused record.
-                Control stages = Find<WizardStagePanel>(wizard, panel => true);
-                Raise(stages, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Raise(stages, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                ClickStage(wizard, 0);
                 Type(wizard, "logicalDeviceName", "IONEW");
                 Press(wizard, Next);
                 Type(wizard, "primaryServerNode", "IOSERVER1");
@@ -182,12 +192,26 @@ namespace Cimio.Tests
                 Pick(wizard, "CIMIO_OPC");
                 Press(wizard, Next);
                 Assert.Equal("2. Add InfoPlus.21 device record ", Named<ListBox>(wizard, "actionsList").Items.Cast<string>().Last());
+
+                // Nor is a new name taken for a redundant device in the file entered before it.
+                ClickStage(wizard, 0);
+                Type(wizard, "logicalDeviceName", "IOREDUND");
+                Press(wizard, Next);
+                Assert.True(Named<CheckBox>(wizard, "enableRedundant").Checked);
+                ClickStage(wizard, 0);
+                Type(wizard, "logicalDeviceName", "IONEW");
+                Press(wizard, Next);
+                Named<CheckBox>(wizard, "enableRedundant").Checked = false;
+                Press(wizard, Next);
+                Assert.Equal("1. Add logical device IONEW", Named<ListBox>(wizard, "actionsList").Items[0]);
                 Press(wizard, "Cancel");
-            }, Click("OK"), Click("OK"), Click("OK")))
+            }, Click("OK"), Click("OK"), Click("OK"), Click("OK"), Click("OK")))
                 Run(Node(), "Add new connection...");
             Assert.Equal("Logical device can't be blank\n", answers.Seen[1]);
             Assert.Equal("A record NOT defined by IoDevRecDef exists with the logical device name entered\n", answers.Seen[2]);
             Assert.StartsWith("IOSPARE is NOT in the cimio_logical_devices.def file.\nRecord IOSPARE exists", answers.Seen[3]);
+            Assert.StartsWith("IOREDUND is  in the cimio_logical_devices.def file.", answers.Seen[4]);
+            Assert.Equal(5, answers.Seen.Count);
             Assert.Equal(3, CimioApi.ListLogicalDevice().Count);
         }
 
@@ -252,6 +276,43 @@ namespace Cimio.Tests
             Assert.Equal("Are you sure you want to modify connection IOTEST ?", answers.Seen[0]);
             Assert.Equal("CIMIO_SIM", CimioApi.ListLogicalDevice().Single(device => device.Name == "IOTEST").PrimaryService);
             Assert.Equal(new[] { "IOSIM", "IOTEST" }, Names(Node("IOSERVER1")));
+        }
+
+        [Fact]
+        public void ModifyKeepsTheDeviceWhenTheWizardIsCancelledOrItsRecordCannotBeMade()
+        {
+            Start();
+            DialogAnswers answers;
+            using (answers = new DialogAnswers(Click("Yes"), wizard =>
+            {
+                Press(wizard, Next);
+                Named<CheckBox>(wizard, "enableRedundant").Checked = false;
+                Pick(wizard, "CIMIO_DDE");
+                Press(wizard, Next);
+                Press(wizard, "Cancel");
+            }, Click("OK"), Click("OK"), Click("OK")))
+                Run(Node("Redundant Devices", "IOREDUND"), "Modify");
+            Assert.StartsWith("Device IOREDUND currently is  redundant", answers.Seen[3]);
+            Assert.Equal("Can't connect to Cim-IO server CIMIO_DDE in node IOSERVER1\n", answers.Seen[4]);
+            Assert.True(CimioApi.ListLogicalDevice().Single(device => device.Name == "IOREDUND").BeRedundant);
+
+            // IOTEST has no device record, and a record of that name appears before the last step.
+            Edit("historian.txt", "record 100 2 IOTEST", "");
+            window.RunRefresh(Node());
+            using (new DialogAnswers(Click("Yes"), wizard =>
+            {
+                Press(wizard, Next);
+                Type(wizard, "primaryServerNode", "IOSERVER1");
+                Press(wizard, "Discover");
+                Pick(wizard, "CIMIO_SIM");
+                Press(wizard, Next);
+                File.AppendAllText(SiteFile("historian.txt"), "record 300 3 IOTEST\n");
+                Press(wizard, Next);
+                Assert.Equal("Create InfoPlus.21 device record failed.", Named<Label>(wizard, "progressMainStatus").Text);
+                Press(wizard, "Cancel");
+            }))
+                Run(Node("IOSERVER1", "IOTEST"), "Modify");
+            Assert.Equal("CIMIO_OPC", CimioApi.ListLogicalDevice().Single(device => device.Name == "IOTEST").PrimaryService);
         }
 
         [Fact]

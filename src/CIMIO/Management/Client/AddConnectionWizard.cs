@@ -27,8 +27,8 @@ namespace BelneLia.CIMIO.Management.Client
         /// </summary>
         private bool LdnRecordExists;
         /// <summary>
-        /// Comes from the constructor when editing, and is overwritten by a case-insensitive name
-        /// match on the Welcome page.
+        /// Comes from the constructor when editing. Each Next on the Welcome page sets it again, to
+        /// the device in the file whose name matches in any case, or to null when none does.
         /// </summary>
         public BelneLia.CIMIO.API.LogicalDevice OldDevice;
         public bool UseOldDevice = false;
@@ -202,6 +202,12 @@ namespace BelneLia.CIMIO.Management.Client
                 int nextTab;
 
                 nextTab = wizardStagePanel1.Stages.IndexOf(e.NewStage);
+                // Only an earlier stage is taken: a later one would skip the checks that Next runs.
+                if (nextTab >= WizardAddConnection.WizardPages.IndexOf(WizardAddConnection.CurrentPage))
+                {
+                    e.AllowChange = false;
+                    return;
+                }
                 nextPage = WizardAddConnection.WizardPages[nextTab];
                 WizardAddConnection.GoToPage(nextPage);
 
@@ -284,6 +290,7 @@ namespace BelneLia.CIMIO.Management.Client
                 // page is not taken for the one before.
                 this.LdnInFile = false;
                 this.LdnRecordExists = false;
+                this.OldDevice = null;
                 foreach (BelneLia.CIMIO.API.LogicalDevice ldn in BelneLia.CIMIO.API.CimioApi.ListLogicalDevice())
                 {
                     if (String.Compare(ldn.Name, logicalDeviceName.Text.Trim(), true) == 0)
@@ -359,6 +366,8 @@ namespace BelneLia.CIMIO.Management.Client
             else if ((this.OldDevice != null) && this.OldDevice.BeRedundant &&
                 ((redundantNode.Text.Length == 0)||(enableRedundant.Checked==false)))
             {
+                // Only asked here: the device is redefined in the file by AddLogicalDevice, which
+                // takes out a device in the file before adding it again.
                 if (MessageBox.Show("Device " + logicalDeviceName.Text.Trim() + " currently is " +
                 ((this.OldDevice.BeRedundant == false) ? "NOT" : "") + " redundant but you have changed this configuration.\n\n" +
                 "1. Click OK if you want to redefine the this device's configuration, or\n" +
@@ -368,12 +377,9 @@ namespace BelneLia.CIMIO.Management.Client
                     lsMsg.Add("Cancel");
                     return lsMsg.ToArray();
                 }
-                else if(this.OldDevice.BeRedundant)
-                {
-                    BelneLia.CIMIO.API.CimioApi.RemoveLogicalDevice(this.OldDevice);
-                }
             }
-            else
+
+            if (serverListView.SelectedItems.Count > 0)
             {
                 // This is the normal path. The selected service must answer on the primary node,
                 // and a status of Unknown counts as a failure.
@@ -482,13 +488,14 @@ namespace BelneLia.CIMIO.Management.Client
                                 }
                                 catch (Exception)
                                 {
+                                    // VerifyServerPage tells of the primary that cannot be reached;
+                                    // its ports are unknown, so none are compared.
+                                    return lsMsg.ToArray();
                                 }
 
 
                                 // The main and history ports must match between the two nodes only
-                                // when the remote port lookup returned zero or less. A failed
-                                // primary lookup leaves port1 and hist1 at 0, so any nonzero port
-                                // on the backup is reported as a mismatch.
+                                // when the remote port lookup returned zero or less.
                                 if (!hasHistDLGP || !bIsLocalhost)
                                 {
                                     if (port1 != port2)
@@ -576,14 +583,14 @@ namespace BelneLia.CIMIO.Management.Client
             Server.DLGPService = serverListView.SelectedItems[0].Text.Trim();
             Server.ServerNode = primaryServerNode.Text.Trim();
 
-            // A failed lookup is ignored. The device is then saved without a primary history
-            // service.
+            // A failed lookup is told in the progress text. The device is then saved without a
+            // primary history service.
             try
             {
                 BelneLia.CIMIO.API.CimioApi.GetServerConfiguration(Server);
                 ldn.PrimaryHistoricalService = Server.HistDlgpService;
             }
-            catch (Exception) { }
+            catch (Exception error) { progressTextBox.Text += error.Message + "\r\n"; }
 
             if (enableRedundant.Checked)
             {
@@ -599,7 +606,7 @@ namespace BelneLia.CIMIO.Management.Client
                     BelneLia.CIMIO.API.CimioApi.GetServerConfiguration(server2);
                     ldn.SecondaryHistoricalService = server2.HistDlgpService;
                 }
-                catch (Exception) { }
+                catch (Exception error) { progressTextBox.Text += error.Message + "\r\n"; }
             }
 
             try
@@ -649,13 +656,18 @@ namespace BelneLia.CIMIO.Management.Client
             {
                 progressTextBox.Text += error.Message + "\r\n";
                 
-                // If the add fails, a new device is removed again so the file keeps no half-made
-                // entry. A device that was already in the file stays removed, because it was taken
-                // out at the start.
+                // If the add fails, the device is removed again so the file keeps no half-made
+                // entry. A device that was already in the file gets its first definition back,
+                // because it was taken out at the start.
+                BelneLia.CIMIO.API.CimioApi.RemoveLogicalDevice(ldn);
                 if (!this.LdnInFile)
                 {
-                    BelneLia.CIMIO.API.CimioApi.RemoveLogicalDevice(ldn);
                     progressTextBox.Text+="Device " + ldn.Name.ToString() + " was removed from logical devices file...\r\n";
+                }
+                else
+                {
+                    BelneLia.CIMIO.API.CimioApi.AddLogicalDeviceAndRecord(this.OldDevice, true);
+                    progressTextBox.Text += "Device " + ldn.Name.ToString() + " was restored in logical devices file...\r\n";
                 }
 
                 progressMainStatus.Text = "Create InfoPlus.21 device record failed.";

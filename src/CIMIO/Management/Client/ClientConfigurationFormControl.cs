@@ -577,6 +577,7 @@ namespace BelneLia.CIMIO.Management.Client
         diagnosticConfig.ReloadInterval = Convert.ToInt32(diagReloadInterval.Text);
         diagnosticConfig.ThreadLockTimeout = Convert.ToInt32(diagThreadLock.Text);
         diagnosticConfig.LogFileLockTimeout = Convert.ToInt32(diagLockLogfile.Text);
+        diagnosticConfig.DefaultLog = diagDefaultLog.Text;
         // Log entries are rebuilt from the tree. Entries dropped by UpdateLogEntryTreeView because
         // their first token matched no category are not written back.
         diagnosticConfig.LogEntrys = GetLogEntrys();

@@ -143,12 +143,18 @@ namespace BelneLia.CIMIO.Management.Client
                             try
                             {
                                 // Modify reuses the add wizard: the current device is passed as
-                                // the starting point, the wizard runs, and the arguments are reset
-                                // so a later plain Add starts empty.
+                                // the starting point, the wizard runs, and the arguments are reset,
+                                // even when it fails, so a later plain Add starts empty.
                                 ScopeNode root = this.Parent.Parent;
                                 ((ClientRootScopeNode)(root)).SetConnectionArguments(true, Device);
-                                ((ClientRootScopeNode)(root)).AddConnection();
-                                ((ClientRootScopeNode)(root)).SetConnectionArguments(false, Device);
+                                try
+                                {
+                                    ((ClientRootScopeNode)(root)).AddConnection();
+                                }
+                                finally
+                                {
+                                    ((ClientRootScopeNode)(root)).SetConnectionArguments(false, Device);
+                                }
                                 ((ClientRootScopeNode)(root)).Refresh(true);
                             }
                             catch (System.Exception ex)

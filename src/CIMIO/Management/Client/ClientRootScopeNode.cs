@@ -195,7 +195,7 @@ namespace BelneLia.CIMIO.Management.Client
                 if (string.Compare(device.BeRedundant ? "Redundant Devices" : device.PrimaryNode, node.DisplayName, true) == 0)
                 {
                     beBranchExist = true;
-                    newNode = ((ClientServerNodeScopeNode)node).AddDevice(device, true);
+                    newNode = ((ClientServerNodeScopeNode)node).AddDevice(device, beNeedUpdate);
                     break;
                 }
             }

@@ -417,13 +417,12 @@ namespace BelneLia.CIMIO.Management.Client
         private string[] VerfiyRedundantConfiguration()
         {
             List<string> lsMsg = new List<string>();
-            // Despite the name, this holds the redundant node.
-            string sPrimaryNode = redundantNode.Text;
+            string sRedundantNode = redundantNode.Text;
 
             int port1 = 0;
             int port2 = 0;
 
-            bool bIsLocalhost = false;
+            bool bHasRemotePort = false;
             bool hasHistDLGP = false;
 
             int hist1 = 0;
@@ -433,11 +432,11 @@ namespace BelneLia.CIMIO.Management.Client
             // service name as the primary.
             if (enableRedundant.Checked)
             {
-                if (sPrimaryNode.Length == 0)
+                if (sRedundantNode.Length == 0)
                 {
                     lsMsg.Add("Redundancy server computer name can't be blank");
                 }
-                else if (String.Compare(sPrimaryNode.Trim(), primaryServerNode.Text.Trim(), true) == 0)
+                else if (String.Compare(sRedundantNode.Trim(), primaryServerNode.Text.Trim(), true) == 0)
                 {
                     lsMsg.Add("Redundancy server computer should different from primary server computer");
                 }
@@ -445,12 +444,12 @@ namespace BelneLia.CIMIO.Management.Client
                 {
                     string sDLGPServices2 = serverListView.SelectedItems[0].Text;
 
-                    if ((sPrimaryNode.Length > 0) && (sDLGPServices2.Length > 0))
+                    if ((sRedundantNode.Length > 0) && (sDLGPServices2.Length > 0))
                     {
                         BelneLia.CIMIO.API.CimioServer server = new
                         BelneLia.CIMIO.API.CimioServer();
 
-                        server.DLGPService = sDLGPServices2; server.ServerNode = sPrimaryNode;
+                        server.DLGPService = sDLGPServices2; server.ServerNode = sRedundantNode;
 
 
                         try
@@ -458,17 +457,17 @@ namespace BelneLia.CIMIO.Management.Client
                             BelneLia.CIMIO.API.CimioApi.GetServerConfiguration(server);
                             if (server.ServerStatus == BelneLia.CIMIO.API.CimioServerStatus.Unknown)
                             {
-                                lsMsg.Add("Can't connect to Cim-IO server " + sDLGPServices2 + " in node " + sPrimaryNode);
+                                lsMsg.Add("Can't connect to Cim-IO server " + sDLGPServices2 + " in node " + sRedundantNode);
                             }
                             else
                             {
-                                bIsLocalhost = true;
+                                bHasRemotePort = true;
                                 hasHistDLGP = true;
 
 
                                 // Both flags come from the same port lookup on the backup server,
                                 // so they are always equal.
-                                bIsLocalhost= (BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0) ? true : false;
+                                bHasRemotePort= (BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0) ? true : false;
                                 hasHistDLGP = (BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0) ? true : false;
 
                                 port2 = server.DLGPPort;
@@ -496,7 +495,7 @@ namespace BelneLia.CIMIO.Management.Client
 
                                 // The main and history ports must match between the two nodes only
                                 // when the remote port lookup returned zero or less.
-                                if (!hasHistDLGP || !bIsLocalhost)
+                                if (!hasHistDLGP || !bHasRemotePort)
                                 {
                                     if (port1 != port2)
                                     {
@@ -504,7 +503,7 @@ namespace BelneLia.CIMIO.Management.Client
                                     }
                                 }
 
-                                if (!hasHistDLGP || !bIsLocalhost)
+                                if (!hasHistDLGP || !bHasRemotePort)
                                 {
                                     if (hist1 != hist2)
                                     {
@@ -515,7 +514,7 @@ namespace BelneLia.CIMIO.Management.Client
                         }
                         catch (Exception)
                         {
-                            lsMsg.Add("Can't connect to Cim-IO server " + sDLGPServices2 + " in node " + sPrimaryNode);
+                            lsMsg.Add("Can't connect to Cim-IO server " + sDLGPServices2 + " in node " + sRedundantNode);
                         }
                     }
                 }
@@ -699,12 +698,12 @@ namespace BelneLia.CIMIO.Management.Client
             if(primaryServerNode.Text.Trim().Length>0)
             {
                 this.Cursor = Cursors.WaitCursor;
-                List<BelneLia.CIMIO.API.CimioServer> lstcir = new List<BelneLia.CIMIO.API.CimioServer>();
+                List<BelneLia.CIMIO.API.CimioServer> servers = new List<BelneLia.CIMIO.API.CimioServer>();
             
                 try
                 {
                     // If the lookup throws, the list stays empty and nothing is selected.
-                    lstcir = API.CimioApi.ListAllServer(primaryServerNode.Text.Trim(), 1);
+                    servers = API.CimioApi.ListAllServer(primaryServerNode.Text.Trim(), 1);
                 }
                 catch (System.Exception)
                 {
@@ -713,7 +712,7 @@ namespace BelneLia.CIMIO.Management.Client
 
                 this.Cursor = Cursors.Default;
 
-                foreach (BelneLia.CIMIO.API.CimioServer server in lstcir)
+                foreach (BelneLia.CIMIO.API.CimioServer server in servers)
                 {
                     int nImage = 0;
 

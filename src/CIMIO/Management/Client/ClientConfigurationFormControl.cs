@@ -948,55 +948,51 @@ namespace BelneLia.CIMIO.Management.Client
       }
     }
 
-    /// <summary>
-    /// oldValue is the value for the newly selected index, not the previous one. It is compared
-    /// with the stored variable.
-    /// </summary>
     private void CIMIOChangeoverTimeout_SelectedIndexChanged(object sender, EventArgs e)
     {
-      int oldValue = 0;
+      int selectedValue = 0;
 
       switch ( CIMIOChangeoverTimeout.SelectedIndex )
       {
         case 0:
-          oldValue = 1;
+          selectedValue = 1;
           break;
         case 1:
-          oldValue = 5;
+          selectedValue = 5;
           break;
         case 2:
-          oldValue = 10;
+          selectedValue = 10;
           break;
         case 3:
-          oldValue = 100;
+          selectedValue = 100;
           break;
         case 4:
-          oldValue = 300;
+          selectedValue = 300;
           break;
         case 5:
-          oldValue = 600;
+          selectedValue = 600;
           break;
         case 6:
-          oldValue = 3000;
+          selectedValue = 3000;
           break;
         case 7:
-          oldValue = 6000;
+          selectedValue = 6000;
           break;
         case 8:
-          oldValue = 18000;
+          selectedValue = 18000;
           break;
         case 9:
-          oldValue = 36000;
+          selectedValue = 36000;
           break;
 
         default:
-          oldValue = 1;
+          selectedValue = 1;
           break;
 
       }
 
 
-      if ( oldValue != CIMIOEnvironment.CIMIOChangeoverTimeout )
+      if ( selectedValue != CIMIOEnvironment.CIMIOChangeoverTimeout )
       {
         savevariablesettings.Enabled = true;
       }
@@ -1004,47 +1000,47 @@ namespace BelneLia.CIMIO.Management.Client
 
     private void CIMIODualFailureDelay_SelectedIndexChanged(object sender, EventArgs e)
     {
-      int oldValue = 0;
+      int selectedValue = 0;
 
       switch ( CIMIODualFailureDelay.SelectedIndex )
       {
         case 0:
-          oldValue = 1;
+          selectedValue = 1;
           break;
         case 1:
-          oldValue = 5;
+          selectedValue = 5;
           break;
         case 2:
-          oldValue = 10;
+          selectedValue = 10;
           break;
         case 3:
-          oldValue = 100;
+          selectedValue = 100;
           break;
         case 4:
-          oldValue = 300;
+          selectedValue = 300;
           break;
         case 5:
-          oldValue = 600;
+          selectedValue = 600;
           break;
         case 6:
-          oldValue = 3000;
+          selectedValue = 3000;
           break;
         case 7:
-          oldValue = 6000;
+          selectedValue = 6000;
           break;
         case 8:
-          oldValue = 18000;
+          selectedValue = 18000;
           break;
         case 9:
-          oldValue = 36000;
+          selectedValue = 36000;
           break;
         default:
-          oldValue = 1;
+          selectedValue = 1;
           break;
 
       }
 
-      if ( oldValue != CIMIOEnvironment.CIMIODualFailureDelay )
+      if ( selectedValue != CIMIOEnvironment.CIMIODualFailureDelay )
       {
         savevariablesettings.Enabled = true;
 

@@ -70,7 +70,7 @@ namespace BelneLia.CIMIO.Management.Client
         {
             // A collaborative status of -1 or 1 permits changes; any other value blocks both
             // Modify and Delete.
-            long status2 = CimioApi.GetCollaborativeStatus();
+            long collaborativeStatus = CimioApi.GetCollaborativeStatus();
 
             // If the manager service is down, the root is force-refreshed, which clears and
             // rebuilds the tree, and the action is dropped.
@@ -86,7 +86,7 @@ namespace BelneLia.CIMIO.Management.Client
             switch ((string)action.Tag)
             {
                 case "RemoveDevice":
-                    if (status2 == -1 || status2 == 1)
+                    if (collaborativeStatus == -1 || collaborativeStatus == 1)
                     {
                         MessageBoxParameters messageParameters = new MessageBoxParameters();
                         messageParameters.Text = "Are you sure you want to remove connection " + this.DisplayName + " ?";
@@ -131,7 +131,7 @@ namespace BelneLia.CIMIO.Management.Client
                     break;
                 case "ModifyDevice":
 
-                    if (status2 == -1 || status2 == 1)
+                    if (collaborativeStatus == -1 || collaborativeStatus == 1)
                     {
                         MessageBoxParameters messageParameters = new MessageBoxParameters();
                         messageParameters.Text = "Are you sure you want to modify connection " + this.DisplayName + " ?";

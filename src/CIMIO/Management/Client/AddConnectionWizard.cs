@@ -189,7 +189,6 @@ namespace BelneLia.CIMIO.Management.Client
 
         private void WizardAddConnection_PageChanged(object sender, PageChangedEventArgs e)
         {
-            WizardPage currentPage = WizardAddConnection.WizardPages[e.TabIndex];
             wizardStagePanel1.CurrentStage = wizardStagePanel1.Stages[e.TabIndex];
         }
 
@@ -383,8 +382,6 @@ namespace BelneLia.CIMIO.Management.Client
             {
                 // This is the normal path. The selected service must answer on the primary node,
                 // and a status of Unknown counts as a failure.
-                string sDLGPServices1 = serverListView.SelectedItems[0].Text;
-
                 if (sName.Length > 0)
                 {
                     BelneLia.CIMIO.API.CimioServer server = new
@@ -461,14 +458,10 @@ namespace BelneLia.CIMIO.Management.Client
                             }
                             else
                             {
-                                bHasRemotePort = true;
-                                hasHistDLGP = true;
-
-
                                 // Both flags come from the same port lookup on the backup server,
                                 // so they are always equal.
-                                bHasRemotePort= (BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0) ? true : false;
-                                hasHistDLGP = (BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0) ? true : false;
+                                bHasRemotePort = BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0;
+                                hasHistDLGP = BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0;
 
                                 port2 = server.DLGPPort;
                                 hist2 = server.HistDLGPPort;
@@ -634,7 +627,7 @@ namespace BelneLia.CIMIO.Management.Client
                 // replaces it instead of making a duplicate.
                 if (this.LdnInFile)
                 {
-                    progressTextBox.Text +="Device " + ldn.Name.ToString() + " will be redefined in logical devices file...\r\n";
+                    progressTextBox.Text +="Device " + ldn.Name + " will be redefined in logical devices file...\r\n";
                     BelneLia.CIMIO.API.CimioApi.RemoveLogicalDevice(ldn);
                 }
 
@@ -661,12 +654,12 @@ namespace BelneLia.CIMIO.Management.Client
                 BelneLia.CIMIO.API.CimioApi.RemoveLogicalDevice(ldn);
                 if (!this.LdnInFile)
                 {
-                    progressTextBox.Text+="Device " + ldn.Name.ToString() + " was removed from logical devices file...\r\n";
+                    progressTextBox.Text+="Device " + ldn.Name + " was removed from logical devices file...\r\n";
                 }
                 else
                 {
                     BelneLia.CIMIO.API.CimioApi.AddLogicalDeviceAndRecord(this.OldDevice, true);
-                    progressTextBox.Text += "Device " + ldn.Name.ToString() + " was restored in logical devices file...\r\n";
+                    progressTextBox.Text += "Device " + ldn.Name + " was restored in logical devices file...\r\n";
                 }
 
                 progressMainStatus.Text = "Create InfoPlus.21 device record failed.";
@@ -739,7 +732,7 @@ namespace BelneLia.CIMIO.Management.Client
 
                     if (Device != null)
                     {
-                        if (Device.PrimaryService.ToString() == server.DLGPService.ToString())
+                        if (Device.PrimaryService == server.DLGPService)
                         {
                             // This stores a 1-based position. For example, a match on the third
                             // row gives 3, and row index 2 is selected.

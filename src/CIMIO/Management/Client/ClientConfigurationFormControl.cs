@@ -489,7 +489,7 @@ namespace BelneLia.CIMIO.Management.Client
 
           dlg.filterEntrys = filterEntrys;
 
-          ( parentView as Microsoft.ManagementConsole.View ).SnapIn.Console.ShowDialog(dlg);
+          parentView.SnapIn.Console.ShowDialog(dlg);
 
           // The dialog works on a copy of the child texts. On OK the children are replaced
           // wholesale with its result, so reordering or removals in the dialog take effect.
@@ -530,7 +530,7 @@ namespace BelneLia.CIMIO.Management.Client
             dlg.Type = ApplicationFilter.FilterType.Task;
           }
 
-          ( parentView as Microsoft.ManagementConsole.View ).SnapIn.Console.ShowDialog(dlg);
+          parentView.SnapIn.Console.ShowDialog(dlg);
           if ( dlg.DialogResult == DialogResult.OK )
           {
             treeNode.Nodes.Clear();
@@ -596,7 +596,7 @@ namespace BelneLia.CIMIO.Management.Client
         parameters.Text = ex.Message;
         parameters.Caption = "Error";
 
-        ( parentView.ScopeNode ).SnapIn.Console.ShowDialog(parameters);
+        parentView.ScopeNode.SnapIn.Console.ShowDialog(parameters);
       }
     }
 

@@ -77,7 +77,7 @@ namespace BelneLia.CIMIO.Management.Client
             if (!CimioApi.IsCIMIOManagerRunning())
             {
                 ScopeNode root = this.Parent.Parent;
-                ((ClientRootScopeNode)(root)).Refresh(true);
+                ((ClientRootScopeNode)root).Refresh(true);
                 return;
             }
 
@@ -113,8 +113,8 @@ namespace BelneLia.CIMIO.Management.Client
                                 }
                                 branchNode.Children.Remove(this);
                                 
-                                ((ClientRootScopeNode)(root)).LogicalDeviceList.Remove(Device);
-                                ((ClientRootScopeNode)(root)).Refresh(false);
+                                ((ClientRootScopeNode)root).LogicalDeviceList.Remove(Device);
+                                ((ClientRootScopeNode)root).Refresh(false);
                                 
                             }
                             catch (System.Exception e)
@@ -146,16 +146,16 @@ namespace BelneLia.CIMIO.Management.Client
                                 // the starting point, the wizard runs, and the arguments are reset,
                                 // even when it fails, so a later plain Add starts empty.
                                 ScopeNode root = this.Parent.Parent;
-                                ((ClientRootScopeNode)(root)).SetConnectionArguments(true, Device);
+                                ((ClientRootScopeNode)root).SetConnectionArguments(true, Device);
                                 try
                                 {
-                                    ((ClientRootScopeNode)(root)).AddConnection();
+                                    ((ClientRootScopeNode)root).AddConnection();
                                 }
                                 finally
                                 {
-                                    ((ClientRootScopeNode)(root)).SetConnectionArguments(false, Device);
+                                    ((ClientRootScopeNode)root).SetConnectionArguments(false, Device);
                                 }
-                                ((ClientRootScopeNode)(root)).Refresh(true);
+                                ((ClientRootScopeNode)root).Refresh(true);
                             }
                             catch (System.Exception ex)
                             {
@@ -187,7 +187,7 @@ namespace BelneLia.CIMIO.Management.Client
                     if (!CimioApi.IsCIMIOManagerRunning())
                     {
                         ScopeNode root = this.Parent.Parent;
-                        ((ClientRootScopeNode)(root)).Refresh(true);
+                        ((ClientRootScopeNode)root).Refresh(true);
                     }
 
                     if (Device.BeRedundant)
@@ -260,7 +260,7 @@ namespace BelneLia.CIMIO.Management.Client
                 // rebuild children, so this call cannot recurse back into the tree.
                 if (this.Parent != null && this.Parent.Parent != null)
                 {
-                    ((ClientRootScopeNode)(this.Parent.Parent)).Refresh(false);
+                    ((ClientRootScopeNode)this.Parent.Parent).Refresh(false);
                 }
 
                 if (CimioApi.IsIP21Running() && CimioApi.IsCIMIOManagerRunning())

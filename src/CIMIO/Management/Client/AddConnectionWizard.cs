@@ -58,10 +58,6 @@ namespace BelneLia.CIMIO.Management.Client
         private Label label10;
         private Label label1;
         private TextBox redundantNode;
-        /// <summary>
-        /// Logic in VerifyServerPage and AddLogicalDevice below relies on this being the only place
-        /// this screen reads a logical device back from the logical devices file.
-        /// </summary>
         private Label label12;
         private Button buttonDiscoverServers;
         private ListView serverListView;

@@ -457,7 +457,7 @@ namespace BelneLia.CIMIO.Management.Client
                                 // Both flags come from the same port lookup on the backup server,
                                 // so they are always equal.
                                 bHasRemotePort = BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0;
-                                hasHistDLGP = BelneLia.CIMIO.API.CimioApi.GetServiceRemotePort(server.DLGPService, server.ServerNode) > 0;
+                                hasHistDLGP = bHasRemotePort;
 
                                 port2 = server.DLGPPort;
                                 hist2 = server.HistDLGPPort;
